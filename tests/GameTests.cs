@@ -1,0 +1,111 @@
+using GoogleMobileAds.Api;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+public class GameTests
+{
+    PlayScene scene;
+    UiManager1 manager;
+
+    public GameTests()
+    {
+        Time.timeScale = 1f;
+        AudioListener.volume = 1f;
+        AdNetwork.shown.Clear();
+        AdNetwork.loading.Clear();
+        scene = new PlayScene();
+        manager = scene.manager;
+    }
+
+    static bool Shown(MonoBehaviour widget) => widget.gameObject.activeSelf;
+
+    [Fact]
+    public void StartShowsBannerOnceLoadedAndLoadsInterstitial()
+    {
+        scene.Frame("");
+        Assert.Equal(new[] { "bottom banner" }, AdNetwork.shown);
+        Assert.True(UiManager1.interstitial.IsLoaded());
+    }
+
+    [Fact]
+    public void EscapePausesAndOpensEscapeMenuButLeavesOtherScales()
+    {
+        manager.GameOverActivated();
+        scene.Frame("Escape");
+        Assert.Equal(0f, Time.timeScale);
+        Assert.False(Shown(manager.gameoverbuttons[0]));
+        Assert.True(Shown(manager.EscapeButtons[0]));
+        Assert.False(Shown(manager.togglepause[0]));
+        Time.timeScale = 0.5f;
+        scene.Frame("Escape");
+        Assert.Equal(0.5f, Time.timeScale);
+    }
+
+    [Fact]
+    public void PauseTogglePausesMutesAndShowsLoadedAdThenResumes()
+    {
+        manager.ToggleSound();
+        Assert.Empty(AdNetwork.shown);
+        scene.Frame("");
+        manager.ToggleSound();
+        Assert.Equal((1f, 1f), (Time.timeScale, AudioListener.volume));
+        manager.ToggleSound();
+        Assert.Equal((0f, 0f), (Time.timeScale, AudioListener.volume));
+        Assert.Equal("interstitial", AdNetwork.shown[^1]);
+    }
+
+    [Fact]
+    public void GameOverShowsItsButtonsAndHidesPauseToggle()
+    {
+        manager.GameOverActivated();
+        Assert.True(Shown(manager.gameoverbuttons[0]));
+        Assert.False(Shown(manager.togglepause[0]));
+    }
+
+    [Fact]
+    public void MenuResumesAsksForStartAndShowsInterstitial()
+    {
+        scene.Frame("Escape");
+        manager.Menu();
+        Assert.Equal(1f, Time.timeScale);
+        Assert.Equal("start", SceneManager.requestedScene);
+        Assert.Equal("interstitial", AdNetwork.shown[^1]);
+    }
+
+    [Fact]
+    public void ReStartResumesRequestsFreshInterstitialAndAsksForPlay()
+    {
+        scene.Frame("Escape");
+        manager.ReStart();
+        Assert.Equal(1f, Time.timeScale);
+        Assert.False(UiManager1.interstitial.IsLoaded());
+        Assert.Equal("play", SceneManager.requestedScene);
+    }
+
+    [Fact]
+    public void ExitShowsInterstitialAndQuits()
+    {
+        scene.Frame("Exit");
+        Assert.Equal("interstitial", AdNetwork.shown[^1]);
+        Assert.True(Application.hasQuit);
+    }
+
+    [Fact]
+    public void ResumeRunsGameAndHidesEscapeMenu()
+    {
+        scene.Frame("Escape");
+        manager.Resume();
+        Assert.Equal(1f, Time.timeScale);
+        Assert.False(Shown(manager.EscapeButtons[0]));
+    }
+
+    [Fact]
+    public void EnemyMovesDownUntilTimeScaleIsZero()
+    {
+        scene.Frame("");
+        Time.timeScale = 0f;
+        scene.Frame("");
+        Assert.Equal(-2f, scene.enemy.transform.localPosition.y);
+    }
+}
