@@ -197,6 +197,7 @@ public class UiManager1 : MonoBehaviour
 
     public void ShowAdUnity()
     {
+        ShowInterstitial();
     }
 
     #region Button Commands

@@ -108,4 +108,11 @@ public class GameTests
         scene.Frame("");
         Assert.Equal(-2f, scene.enemy.transform.localPosition.y);
     }
+
+    [Fact]
+    public void ShowAdUnityShowsInterstitial()
+    {
+        scene.Frame("ShowAdUnity");
+        Assert.Equal("interstitial", AdNetwork.shown[^1]);
+    }
 }
