@@ -9,6 +9,7 @@ public class enemyManager : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
+        instance = this;
     }
 
     // Update is called once per frame

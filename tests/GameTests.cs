@@ -115,4 +115,12 @@ public class GameTests
         scene.Frame("ShowAdUnity");
         Assert.Equal("interstitial", AdNetwork.shown[^1]);
     }
+
+    [Fact]
+    public void DontrunThroughInstanceStopsEnemy()
+    {
+        enemyManager.instance.Dontrun();
+        scene.Frame("");
+        Assert.Equal(0f, scene.enemy.transform.localPosition.y);
+    }
 }
