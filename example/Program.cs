@@ -1,7 +1,3 @@
-// The engine's part: builds the play scene, then runs a frame per input line.
-using System;
-using System.Collections.Generic;
-using System.Linq;
 using GoogleMobileAds.Api;
 using UnityEngine;
 using UnityEngine.UI;
@@ -10,7 +6,7 @@ public class PlayScene
 {
     public GameObject ui = new GameObject("UI"), enemy = new GameObject("Enemy");
     public UiManager1 manager;
-    List<GameObject> widgets = new List<GameObject>();
+    List<GameObject> widgets = new();
 
     public PlayScene()
     {
@@ -30,7 +26,6 @@ public class PlayScene
         return widget.AddComponent<T>();
     }
 
-    // A half-second frame: loads finish, the key or word goes in, then Update runs.
     public void Frame(string line)
     {
         Time.unscaledDeltaTime = 0.5f;

@@ -1,14 +1,11 @@
-// Plain stand-in for the Google Mobile Ads plugin: what the scripts call, over no network.
-using System;
-using System.Collections.Generic;
+// Plain stand-in for the Google Mobile Ads plugin.
 
 namespace GoogleMobileAds.Api;
 
-// Loads finish after LoadAd returns, when the host calls FinishLoads.
 public static class AdNetwork
 {
-    public static List<string> shown = new List<string>();
-    public static List<Action> loading = new List<Action>();
+    public static List<string> shown = new();
+    public static List<Action> loading = new();
 
     public static void FinishLoads()
     {

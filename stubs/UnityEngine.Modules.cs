@@ -1,5 +1,4 @@
 // Plain stand-in for the Unity engine's scene manager and UI buttons.
-using System;
 
 namespace UnityEngine.SceneManagement
 {

@@ -1,7 +1,5 @@
-// Plain stand-in for the Unity engine: what the scripts call and the host drives.
-using System;
+// Plain stand-in for the Unity engine.
 using System.Collections;
-using System.Collections.Generic;
 using System.Reflection;
 
 namespace UnityEngine;
@@ -18,8 +16,8 @@ public class GameObject
 {
     public string name;
     public bool activeSelf = true;
-    public Transform transform = new Transform();
-    List<MonoBehaviour> components = new List<MonoBehaviour>();
+    public Transform transform = new();
+    List<MonoBehaviour> components = new();
 
     public GameObject(string name) => this.name = name;
 
