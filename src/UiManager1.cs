@@ -192,6 +192,11 @@ public class UiManager1 : MonoBehaviour
         bannerView.Show();
 
     }
+
+    void OnDestroy()
+    {
+        bannerView.Destroy();
+    }
     
     
 
@@ -208,6 +213,7 @@ public class UiManager1 : MonoBehaviour
         if(Time.timeScale == 0f)
         {
             Time.timeScale = 1f;
+            AudioListener.volume = 1f;
         }
         SceneManager.LoadScene("start");
         // LoadScene finishes on a later frame, so this still runs before the menu appears.
@@ -224,6 +230,7 @@ public class UiManager1 : MonoBehaviour
         if(Time.timeScale == 0f)
         {
             Time.timeScale = 1f;
+            AudioListener.volume = 1f;
         }
 
         // A fresh interstitial is requested for the new run before the play scene reloads.
@@ -243,11 +250,18 @@ public class UiManager1 : MonoBehaviour
         if(Time.timeScale == 0f)
         {
             Time.timeScale = 1f;
+            AudioListener.volume = 1f;
+            toggle = false;
         }
 
         foreach (Button button in EscapeButtons)
         {
             button.gameObject.SetActive(false);
+        }
+
+        foreach (Toggle toggle in togglepause)
+        {
+            toggle.gameObject.SetActive(true);
         }
     }
     

@@ -54,4 +54,6 @@ public class BannerView
     public void LoadAd(AdRequest request) => AdNetwork.loading.Add(() => OnAdLoaded?.Invoke(this, EventArgs.Empty));
 
     public void Show() => AdNetwork.Show("bottom banner");
+
+    public void Destroy() { }
 }

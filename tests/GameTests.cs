@@ -20,6 +20,8 @@ public class GameTests
 
     static bool Shown(MonoBehaviour widget) => widget.gameObject.activeSelf;
 
+    static void AssertRunning() => Assert.Equal((1f, 1f), (Time.timeScale, AudioListener.volume));
+
     [Fact]
     public void StartShowsBannerOnceLoadedAndLoadsInterstitial()
     {
@@ -49,7 +51,7 @@ public class GameTests
         Assert.Empty(AdNetwork.shown);
         scene.Frame("");
         manager.ToggleSound();
-        Assert.Equal((1f, 1f), (Time.timeScale, AudioListener.volume));
+        AssertRunning();
         manager.ToggleSound();
         Assert.Equal((0f, 0f), (Time.timeScale, AudioListener.volume));
         Assert.Equal("interstitial", AdNetwork.shown[^1]);
@@ -66,9 +68,9 @@ public class GameTests
     [Fact]
     public void MenuResumesAsksForStartAndShowsInterstitial()
     {
-        scene.Frame("Escape");
-        manager.Menu();
-        Assert.Equal(1f, Time.timeScale);
+        manager.ToggleSound();
+        scene.Frame("Menu");
+        AssertRunning();
         Assert.Equal("start", SceneManager.requestedScene);
         Assert.Equal("interstitial", AdNetwork.shown[^1]);
     }
@@ -76,9 +78,9 @@ public class GameTests
     [Fact]
     public void ReStartResumesRequestsFreshInterstitialAndAsksForPlay()
     {
-        scene.Frame("Escape");
+        scene.Frame("ToggleSound");
         manager.ReStart();
-        Assert.Equal(1f, Time.timeScale);
+        AssertRunning();
         Assert.False(UiManager1.interstitial.IsLoaded());
         Assert.Equal("play", SceneManager.requestedScene);
     }
@@ -94,10 +96,14 @@ public class GameTests
     [Fact]
     public void ResumeRunsGameAndHidesEscapeMenu()
     {
+        manager.ToggleSound();
         scene.Frame("Escape");
         manager.Resume();
-        Assert.Equal(1f, Time.timeScale);
+        AssertRunning();
         Assert.False(Shown(manager.EscapeButtons[0]));
+        Assert.True(Shown(manager.togglepause[0]));
+        manager.ToggleSound();
+        Assert.Equal(0f, Time.timeScale);
     }
 
     [Fact]
