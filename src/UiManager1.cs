@@ -172,9 +172,9 @@ public class UiManager1 : MonoBehaviour
 
         bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Bottom);
 
-        AdRequest request2 = new AdRequest.Builder().Build();
+        AdRequest request = new AdRequest.Builder().Build();
 
-        bannerView.LoadAd(request2);
+        bannerView.LoadAd(request);
 
         // The banner becomes visible only once its load completes.
         bannerView.OnAdLoaded += HandleOnAdLoaded;
