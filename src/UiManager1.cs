@@ -111,12 +111,12 @@ public class UiManager1 : MonoBehaviour
             toggle.gameObject.SetActive(false);
         }
 
-        StartCoroutine(WaitAndDoSomething());
+        StartCoroutine(WaitOneSecond());
 
 
     }
 
-    IEnumerator WaitAndDoSomething()
+    IEnumerator WaitOneSecond()
     {
         yield return new WaitForSeconds(1f);
     }
